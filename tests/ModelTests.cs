@@ -13,7 +13,8 @@ public class ModelTests
         Assert.Equal((7L, 100, 1, 200, 2), (user.Id, user.CreatedAt, user.CreatedAtDay, user.LastLoginedAt, user.LastLoginedAtDay));
         user.Update(lastLoginedAt: 300, lastLoginedAtDay: 3);
         Assert.Equal((100, 1, 300, 3), (user.CreatedAt, user.CreatedAtDay, user.LastLoginedAt, user.LastLoginedAtDay));
-        Assert.Equal((8L, 0), (new User(8).Id, new User(8).CreatedAt));
+        var idOnly = new User(8);
+        Assert.Equal((8L, 0), (idOnly.Id, idOnly.CreatedAt));
     }
 
     [Fact]

@@ -12,9 +12,11 @@ namespace Sellerix.UserRetention.DAL.Models
     public class Retention
     {
         [Key]
-        [Column(Order = 0), DatabaseGenerated(DatabaseGeneratedOption.None)]         public int Date { get; set; }
+        [Column(Order = 0), DatabaseGenerated(DatabaseGeneratedOption.None)]
+        public int Date { get; set; }
         [Key]
-        [Column(Order = 10), DatabaseGenerated(DatabaseGeneratedOption.None)]         public int Number { get; set; }
+        [Column(Order = 10), DatabaseGenerated(DatabaseGeneratedOption.None)]
+        public int Number { get; set; }
         public int Count { get; set; }
 
         public Retention()
